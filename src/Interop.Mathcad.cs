@@ -660,6 +660,26 @@ namespace Mathcad {
         /// </summary>
         [DispId(17)]
         public virtual extern void CloseAll([In()] [ComAliasName("Mathcad.MCSaveOption")] MCSaveOption SaveOption = MCSaveOption.mcPromptToSaveChanges);
+        
+        public virtual extern void add_Quit(_IApplicationEvents_QuitEventHandler handler);
+        
+        public virtual extern void remove_Quit(_IApplicationEvents_QuitEventHandler handler);
+        
+        public virtual extern void add_WorksheetClosing(_IApplicationEvents_WorksheetClosingEventHandler handler);
+        
+        public virtual extern void remove_WorksheetClosing(_IApplicationEvents_WorksheetClosingEventHandler handler);
+        
+        public virtual extern void add_WorksheetOpened(_IApplicationEvents_WorksheetOpenedEventHandler handler);
+        
+        public virtual extern void remove_WorksheetOpened(_IApplicationEvents_WorksheetOpenedEventHandler handler);
+        
+        public virtual extern void add_WindowActivated(_IApplicationEvents_WindowActivatedEventHandler handler);
+        
+        public virtual extern void remove_WindowActivated(_IApplicationEvents_WindowActivatedEventHandler handler);
+        
+        public virtual extern void add_WindowDeactivated(_IApplicationEvents_WindowDeactivatedEventHandler handler);
+        
+        public virtual extern void remove_WindowDeactivated(_IApplicationEvents_WindowDeactivatedEventHandler handler);
     }
     
     /// <summary>

@@ -227,6 +227,14 @@ namespace Mathcad {
         
         [DispId(17)]
         public virtual extern void SetValue([MarshalAs(UnmanagedType.BStr), In] string bstrName, [MarshalAs(UnmanagedType.Struct), In] object vValue);
+        
+        public virtual extern void add_Changed(Mathcad._IWorksheetEvents_ChangedEventHandler handler);
+        
+        public virtual extern void remove_Changed(Mathcad._IWorksheetEvents_ChangedEventHandler handler);
+        
+        public virtual extern void add_Recalculated(Mathcad._IWorksheetEvents_RecalculatedEventHandler handler);
+        
+        public virtual extern void remove_Recalculated(Mathcad._IWorksheetEvents_RecalculatedEventHandler handler);
     }
     
     [ComImport]
@@ -272,6 +280,14 @@ namespace Mathcad {
         
         [DispId(6)]
         public virtual extern void Remove([MarshalAs(UnmanagedType.Struct), In] object index);
+        
+        public virtual extern void add_Changed(Mathcad._IWorksheetEvents_ChangedEventHandler handler);
+        
+        public virtual extern void remove_Changed(Mathcad._IWorksheetEvents_ChangedEventHandler handler);
+        
+        public virtual extern void add_Recalculated(Mathcad._IWorksheetEvents_RecalculatedEventHandler handler);
+        
+        public virtual extern void remove_Recalculated(Mathcad._IWorksheetEvents_RecalculatedEventHandler handler);
     }
     
     [ComImport]
