@@ -21,6 +21,9 @@ static class Program {
         application.add_WindowActivated(window => Console.WriteLine("  event: WindowActivated"));
         application.add_WindowDeactivated(window => Console.WriteLine("  event: WindowDeactivated"));
         application.add_Quit(() => Console.WriteLine("  event: Quit"));
+        _IApplicationEvents_QuitEventHandler unused = () => Console.WriteLine("  event: Quit, on a removed handler");
+        application.add_Quit(unused);
+        application.remove_Quit(unused);
 
         // 1. Application session.
         app.Visible = false;
@@ -53,6 +56,10 @@ static class Program {
         events.add_Changed(() => Console.WriteLine("  event: Changed"));
         events.add_Recalculated(() => Console.WriteLine("  event: Recalculated"));
         app.Worksheets.add_Changed(() => Console.WriteLine("  event: Changed, on the collection"));
+        _IWorksheetEvents_ChangedEventHandler changedOnce = () => Console.WriteLine("  event: Changed, on a handler removed after it");
+        _IWorksheetEvents_RecalculatedEventHandler recalculatedOnce = () => Console.WriteLine("  event: Recalculated, on a handler removed after it");
+        events.add_Changed(changedOnce);
+        events.add_Recalculated(recalculatedOnce);
 
         // 5. Regions.
         int regionCount = 0;
@@ -66,6 +73,8 @@ static class Program {
         sheet1.SetOption(MCWorksheetOption.mcAutocalc, false);
         sheet1.SetValue("regions", regionCount);
         sheet1.Recalculate();
+        events.remove_Changed(changedOnce);
+        events.remove_Recalculated(recalculatedOnce);
         Console.WriteLine("regions = " + sheet1.GetValue("regions") + ", autocalc " + sheet1.GetOption(MCWorksheetOption.mcAutocalc)
             + ", needs save " + sheet1.NeedsSave);
         sheet1.SetOption(MCWorksheetOption.mcAutocalc, true);
