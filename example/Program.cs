@@ -2,6 +2,7 @@
 // comes back. Usage: Example [worksheet file]; it writes only under the system's temp folder.
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Mathcad;
 
@@ -129,17 +130,9 @@ static class Program {
         sheet1.SetValue("done", true);
         sheet1.Close(MCSaveOption.mcSaveChanges);
         Console.WriteLine("Closed " + sheet1.Name + ": open " + sheet1.IsOpen + ", " + fromTemplate.Name + " has "
-            + CountRegions(fromTemplate) + " regions from the template");
+            + fromTemplate.Regions.Cast<object>().Count() + " regions from the template");
         app.CloseAll(MCSaveOption.mcDiscardChanges);
         app.Quit(MCSaveOption.mcDiscardChanges);
         Console.WriteLine("Worksheets after Quit: " + worksheets.Count);
-    }
-
-    static int CountRegions(IMathcadWorksheet2 sheet) {
-        int count = 0;
-        foreach (object region in sheet.Regions) {
-            count++;
-        }
-        return count;
     }
 }
