@@ -127,7 +127,7 @@ namespace Mathcad {
                 int index = 0;
                 // The count is taken before RemoveAt. A value of 1 means the matched helper was
                 // the last one on this connection point.
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 if ((index < count)) {
                     do {
                         _IWorksheetEvents_SinkHelper sinkHelper = ((_IWorksheetEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
@@ -189,7 +189,7 @@ namespace Mathcad {
             System.Threading.Monitor.Enter(this);
             try {
                 int index = 0;
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 if ((index < count)) {
                     do {
                         _IWorksheetEvents_SinkHelper sinkHelper = ((_IWorksheetEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
@@ -371,7 +371,7 @@ namespace Mathcad {
             try {
                 int index = 0;
                 // Taken before RemoveAt. A value of 1 means this removal empties the list.
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 if ((index < count)) {
                     do {
                         _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
@@ -430,7 +430,7 @@ namespace Mathcad {
             System.Threading.Monitor.Enter(this);
             try {
                 int index = 0;
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 if ((index < count)) {
                     do {
                         _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
@@ -485,7 +485,7 @@ namespace Mathcad {
             System.Threading.Monitor.Enter(this);
             try {
                 int index = 0;
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 if ((index < count)) {
                     do {
                         _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
@@ -540,7 +540,7 @@ namespace Mathcad {
             System.Threading.Monitor.Enter(this);
             try {
                 int index = 0;
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 if ((index < count)) {
                     do {
                         _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
@@ -594,7 +594,7 @@ namespace Mathcad {
             System.Threading.Monitor.Enter(this);
             try {
                 int index = 0;
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 if ((index < count)) {
                     do {
                         _IApplicationEvents_SinkHelper sinkHelper = ((_IApplicationEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));

@@ -181,6 +181,7 @@ public class JobTests {
         Session session = new Session();
         Worksheet sheet = (Worksheet)session.Open();
         List<string> events = new List<string>();
+        sheet.remove_Changed(() => events.Add("never added"));
         sheet.add_Changed(() => events.Add("changed"));
         sheet.add_Recalculated(() => events.Add("recalculated"));
         session.App.Worksheets.add_Changed(() => events.Add("collection changed"));
@@ -195,6 +196,7 @@ public class JobTests {
     public void ApplicationEventsTellOfWorksheetsOpenedAndClosing() {
         Session session = new Session();
         List<string> events = new List<string>();
+        session.Application.remove_Quit(() => events.Add("never added"));
         session.Application.add_WorksheetOpened(sheet => events.Add("opened " + ((IMathcadWorksheet2)sheet).Name));
         session.Application.add_WorksheetClosing(sheet => events.Add("closing " + ((IMathcadWorksheet2)sheet).Name));
         _IApplicationEvents_WorksheetOpenedEventHandler removed = sheet => events.Add("removed handler");
