@@ -88,7 +88,7 @@ namespace Mathcad {
                         134,
                         199});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -107,10 +107,10 @@ namespace Mathcad {
                 int cookie = 0;
                 // The helper is advised before its delegate is set. An event that arrives in
                 // between finds a null delegate and is dropped.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_RecalculatedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -171,10 +171,10 @@ namespace Mathcad {
                 }
                 _IWorksheetEvents_SinkHelper sinkHelper = new _IWorksheetEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_ChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -336,7 +336,7 @@ namespace Mathcad {
                         163,
                         246});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -352,10 +352,10 @@ namespace Mathcad {
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_WindowDeactivatedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -413,10 +413,10 @@ namespace Mathcad {
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_WindowActivatedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -468,10 +468,10 @@ namespace Mathcad {
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_WorksheetOpenedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -523,10 +523,10 @@ namespace Mathcad {
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_WorksheetClosingDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -577,10 +577,10 @@ namespace Mathcad {
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_QuitDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -705,7 +705,7 @@ namespace Mathcad {
         /// IEnumVARIANT as an IEnumerator, so foreach works over the collection.
         /// </summary>
         [DispId(-4)]
-        [TypeLibFunc(((short)(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7" +
             "f11d50a3a")]
@@ -717,7 +717,7 @@ namespace Mathcad {
     ///Guid: A26333E5-AF5B-4C66-BAD1-F88FF1326E6E
     ///</summary>
     [Guid("A26333E5-AF5B-4C66-BAD1-F88FF1326E6E")]
-    [TypeLibType(((short)(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [DefaultMember("Item")]
     [ComImport()]
     public interface ICustomMetadataCollection : System.Collections.IEnumerable
@@ -735,7 +735,7 @@ namespace Mathcad {
         /// directly by script clients.
         /// </summary>
         [DispId(-4)]
-        [TypeLibFunc(((short)(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7" +
             "f11d50a3a")]
@@ -747,7 +747,7 @@ namespace Mathcad {
     ///Guid: 57FD77F7-44C0-11D1-B173-0060971E2EC7
     ///</summary>
     [Guid("57FD77F7-44C0-11D1-B173-0060971E2EC7")]
-    [TypeLibType(((short)(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
     public interface IMathcad
     {
@@ -786,7 +786,7 @@ namespace Mathcad {
     ///Guid: 0F8C5F99-AE35-11D1-B19D-0060971E663A
     ///</summary>
     [Guid("0F8C5F99-AE35-11D1-B19D-0060971E663A")]
-    [TypeLibType(((short)(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [DefaultMember("Name")]
     [ComImport()]
     public interface IMathcadApplication
