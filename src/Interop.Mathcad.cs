@@ -67,7 +67,6 @@ namespace Mathcad {
         /// helper list is created each time, so no stale helpers survive a rebind.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.UCOMIConnectionPoint pCP = null;
             // The interface ID of the outgoing event interface to look up. It must match what the
             // container exposes, or FindConnectionPoint fails.
             System.Guid g = new System.Guid(new byte[] {
@@ -87,8 +86,7 @@ namespace Mathcad {
                         25,
                         134,
                         199});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = pCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -104,11 +102,9 @@ namespace Mathcad {
                     this.Init();
                 }
                 _IWorksheetEvents_SinkHelper sinkHelper = new _IWorksheetEvents_SinkHelper();
-                int cookie = 0;
                 // The helper is advised before its delegate is set. An event that arrives in
                 // between finds a null delegate and is dropped.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_RecalculatedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -170,9 +166,7 @@ namespace Mathcad {
                     this.Init();
                 }
                 _IWorksheetEvents_SinkHelper sinkHelper = new _IWorksheetEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_ChangedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -315,7 +309,6 @@ namespace Mathcad {
         /// each time, because the last remove discards it.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.UCOMIConnectionPoint pCP = null;
             // The interface ID of the outgoing application event interface. It must match the one
             // the container exposes.
             System.Guid g = new System.Guid(new byte[] {
@@ -335,8 +328,7 @@ namespace Mathcad {
                         144,
                         163,
                         246});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = pCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -351,9 +343,7 @@ namespace Mathcad {
                     this.Init();
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_WindowDeactivatedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -412,9 +402,7 @@ namespace Mathcad {
                     this.Init();
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_WindowActivatedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -467,9 +455,7 @@ namespace Mathcad {
                     this.Init();
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_WorksheetOpenedDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -522,9 +508,7 @@ namespace Mathcad {
                     this.Init();
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_WorksheetClosingDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -576,9 +560,7 @@ namespace Mathcad {
                     this.Init();
                 }
                 _IApplicationEvents_SinkHelper sinkHelper = new _IApplicationEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_QuitDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
