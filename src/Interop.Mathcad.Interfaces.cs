@@ -7,10 +7,10 @@ namespace Mathcad
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// TypeLibType 4160 marks this as a dispatchable dual interface. DefaultMember "Name" means
+    /// FDual and FDispatchable mark this as a dispatchable dual interface. DefaultMember "Name" means
     /// late-bound callers who read the object with no member name get the Name property (DispId 0).
     /// </summary>
-    [ComImport, Guid("80298DA1-2DE1-44CC-934E-A57A74052A77"), TypeLibType(4160), DefaultMember("Name")]
+    [ComImport, Guid("80298DA1-2DE1-44CC-934E-A57A74052A77"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name")]
     public interface IMathcadApplication2 : IMathcadApplication
     {
         [DispId(0)]
@@ -189,7 +189,7 @@ namespace Mathcad
     /// Unlike the other interfaces, the getters here carry no DispId of their own, so late-bound
     /// calls rely on the DispId placed on each property. Member order still sets the vtable slots.
     /// </summary>
-    [ComImport, Guid("D7162326-1FCF-476E-90AA-1520DA995B6E"), TypeLibType(0x1100)]
+    [ComImport, Guid("D7162326-1FCF-476E-90AA-1520DA995B6E"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FOleAutomation)]
     public interface IMathcadRegion2 : IMathcadRegion
     {
         [DispId(1)]
@@ -248,7 +248,7 @@ namespace Mathcad
         }
     }
 
-    [ComImport, Guid("0F8C6001-AE35-11D1-B19D-0060971E663A"), TypeLibType(4160), DefaultMember("Item")]
+    [ComImport, Guid("0F8C6001-AE35-11D1-B19D-0060971E663A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Item")]
     public interface IMathcadRegions : IEnumerable
     {
         /// <summary>
@@ -263,11 +263,11 @@ namespace Mathcad
         /// (DISPID_NEWENUM), which lets foreach walk the regions. The "new" hides
         /// IEnumerable.GetEnumerator so the call goes through the COM slot and this marshaler.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-4), TypeLibFunc((short) 0x41)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
 
-    [ComImport, TypeLibType(4160), Guid("6D644F1E-103D-4967-A7B2-0FABC5C87142")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("6D644F1E-103D-4967-A7B2-0FABC5C87142")]
     public interface IMathcadWindow
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(10)]
@@ -282,18 +282,18 @@ namespace Mathcad
         void ScrollToRegion([In, MarshalAs(UnmanagedType.Interface)] Mathcad.Region pRegion);
     }
 
-    [ComImport, Guid("30EFCC84-B738-4BAF-8834-8C0D06493283"), TypeLibType(4160)]
+    [ComImport, Guid("30EFCC84-B738-4BAF-8834-8C0D06493283"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMathcadWindows : IEnumerable
     {
         /// <summary>
         /// Same DISPID -4 enumerator bridge as for regions. This interface exposes no Item or
         /// Count, so enumeration is the only way shown to reach individual windows.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-4), TypeLibFunc((short) 0x41)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)][return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
     }
 
-    [ComImport, Guid("045BE1CB-7126-411B-8F08-C6815CCBF69F"), TypeLibType(4160)]
+    [ComImport, Guid("045BE1CB-7126-411B-8F08-C6815CCBF69F"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMathcadWorksheet
     {
         /// <summary>
@@ -338,7 +338,7 @@ namespace Mathcad
     /// own declarations. That is why the base members are declared again below, after the
     /// properties with DispIds 1 to 8.
     /// </summary>
-    [ComImport, TypeLibType(4160), Guid("C86DB443-DB50-475C-889E-4351710DBD24")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("C86DB443-DB50-475C-889E-4351710DBD24")]
     public interface IMathcadWorksheet2 : IMathcadWorksheet
     {
         [DispId(1)]

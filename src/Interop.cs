@@ -6,12 +6,12 @@ namespace Mathcad {
     
     
     /// <summary>
-    /// TypeLibType 4160 marks a dual interface that can also be dispatched, so the DispIds must
+    /// FDual and FDispatchable mark a dual interface that can also be dispatched, so the DispIds must
     /// stay matched to the type library.
     /// </summary>
     [ComImport]
     [Guid("0F8C6000-AE35-11D1-B19D-0060971E663A")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [DefaultMember("Item")]
     public interface IMathcadWorksheets : System.Collections.IEnumerable {
         /// <summary>
@@ -19,7 +19,7 @@ namespace Mathcad {
         /// IEnumVARIANT as an IEnumerator, so foreach over this collection works from .NET.
         /// </summary>
         [DispId(-4)]
-        [TypeLibFunc(0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" +
             "")]
         new System.Collections.IEnumerator GetEnumerator();
@@ -46,7 +46,7 @@ namespace Mathcad {
     
     [ComImport]
     [Guid("1ECEBB6D-FC75-4F21-92B8-6564990491FB")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMatrixValue : Mathcad.IValue {
         
         /// <summary>
@@ -67,7 +67,7 @@ namespace Mathcad {
     
     [ComImport]
     [Guid("2A7BBC93-7AC8-4E64-8283-5C60E11F1C60")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IMetadata {
         [DispId(4)]
         void AddCustomItem([MarshalAs(UnmanagedType.Interface), In] Mathcad.CustomMetadataItem pItem);
@@ -82,7 +82,7 @@ namespace Mathcad {
     
     [ComImport]
     [Guid("AE7C5340-D9BF-11CF-87C7-0000C021AF0D")]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class MathcadOldClass : Mathcad.IMathcad, Mathcad.MathcadOld {
         
@@ -108,7 +108,7 @@ namespace Mathcad {
     
     [ComImport]
     [Guid("E36C1CA0-FC17-4B4C-97D9-317E6403311E")]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class MatrixValueClass : Mathcad.IMatrixValue, Mathcad.MatrixValue {
         
@@ -143,7 +143,7 @@ namespace Mathcad {
         public virtual extern Mathcad.Region Item([MarshalAs(UnmanagedType.Struct), Optional, In] object index);
         
         [DispId(-4)]
-        [TypeLibFunc(0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" +
             "")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
@@ -173,7 +173,7 @@ namespace Mathcad {
     public class WindowsClass : Mathcad.IMathcadWindows, Mathcad.Windows, System.Collections.IEnumerable {
         
         [DispId(-4)]
-        [TypeLibFunc(0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" +
             "")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
@@ -181,7 +181,7 @@ namespace Mathcad {
     
     [ComImport]
     [Guid("BD4E383F-CEC2-4B54-AC47-3962009468A1")]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComSourceInterfaces("Mathcad._IWorksheetEvents\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
     public class WorksheetClass : Mathcad.IMathcadWorksheet, Mathcad.Worksheet, Mathcad._IWorksheetEvents_Event {
@@ -261,7 +261,7 @@ namespace Mathcad {
     public class WorksheetsClass : Mathcad.IMathcadWorksheets, Mathcad.Worksheets, Mathcad._IWorksheetEvents_Event, System.Collections.IEnumerable {
         
         [DispId(-4)]
-        [TypeLibFunc(0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" +
             "")]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
@@ -292,7 +292,7 @@ namespace Mathcad {
     
     [ComImport]
     [Guid("782C3C9D-F187-4B3D-BA7C-A36445725C3F")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRegionMetadata : Mathcad.IMetadata {
         /// <summary>
         /// The new members keep DispIds 4 and 5 from IMetadata, so calls through either interface
@@ -307,7 +307,7 @@ namespace Mathcad {
     
     [ComImport]
     [Guid("EE76D0A7-AB20-4DB2-85E7-BD641213435D")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IWorksheetMetadata : Mathcad.IMetadata {
         /// <summary>
         /// Same as IRegionMetadata: the redeclared members keep the DispIds of IMetadata.
@@ -325,7 +325,7 @@ namespace Mathcad {
     /// </summary>
     [ComImport]
     [Guid("CF1EB3FD-6EAB-4D71-8A1B-247F85CD2F66")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [DefaultMember("Item")]
     public interface IMathcadWorksheets2 : Mathcad.IMathcadWorksheets {
         [DispId(1)]
@@ -342,7 +342,7 @@ namespace Mathcad {
         }
         
         [DispId(-4)]
-        [TypeLibFunc(0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" +
             "")]
         new System.Collections.IEnumerator GetEnumerator();
